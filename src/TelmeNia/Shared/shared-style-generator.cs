@@ -1,0 +1,22 @@
+using Microsoft.Maui.Controls;
+
+namespace TelmeNia.Shared
+{
+    public partial class Styles : ResourceDictionary
+    {
+        public Styles()
+        {
+            // Loads SharedStyles.xaml's merged dictionaries; without this call the dictionary
+            // stays empty.
+            InitializeComponent();
+        }
+    }
+
+    public partial class Templates : ResourceDictionary
+    {
+        public Templates()
+        {
+            InitializeComponent();
+        }
+    }
+}
