@@ -11,6 +11,8 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
 	{
 		private sealed partial class bg
 		{
+			internal global::TelmeNia.Shared.Themes.ItemTemplates.ListViewItemTemplates root;
+
 			#nullable enable
 			/// <summary>
 			/// Builds one list row, a green badge holding a white check next to the bound feature

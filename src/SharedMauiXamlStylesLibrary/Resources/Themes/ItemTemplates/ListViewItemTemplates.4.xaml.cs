@@ -7,8 +7,6 @@ using Microsoft.Maui.Devices;
 namespace TelmeNia.Shared.Themes.ItemTemplates
 {
 
-    [global::Microsoft.Maui.Controls.Xaml.XamlFilePath("Resources\\Themes\\ItemTemplates\\ListViewItemTemplates.xaml")]
-    [global::WinRT.WinRTExposedType(typeof(global::WinRT.SharedMauiXamlStylesLibraryVtableClasses.TelmeNia_Shared_Themes_ItemTemplates_ListViewItemTemplatesWinRTTypeDetails))]
     public partial class ListViewItemTemplates : global::Microsoft.Maui.Controls.ResourceDictionary
     {
         /// <summary>

@@ -11,6 +11,8 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
 	{
 		private sealed partial class LocalizationInfoTemplateLoader
 		{
+			internal global::TelmeNia.Shared.Themes.ItemTemplates.ListViewItemTemplates root;
+
 			internal object LoadDataTemplate()
 			{
 				// Four columns: 48 for the flag, the remaining width for the text, then 50 each

@@ -8,6 +8,8 @@ public partial class ListViewItemTemplates : ResourceDictionary
 {
     private sealed partial class bk
     {
+        internal global::TelmeNia.Shared.Themes.ItemTemplates.ListViewItemTemplates root;
+
         internal object LoadDataTemplate()
         {
             var grid = new Grid();

@@ -1,5 +1,4 @@
 using System.Linq;
-using WinRT;
 /// <summary>
 /// Shell Item Templates
 /// </summary>
@@ -7,7 +6,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
 {
     public partial class ShellItemTemplates : global::Microsoft.Maui.Controls.ResourceDictionary
     {
-        private sealed partial class bq
+        private sealed partial class FlyoutTemplateLoader
         {
             /// <summary>
             /// Builds one flyout entry: a grid with the icon in column 0 and the title in column 1.
@@ -609,6 +608,15 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
                 // through the grid's name scope.
                 return ea;
             }
+
+            // The getter, setter and handler part of the two typed bindings above. A null item
+            // gives no value, and the setter skips it.
+            static (global::Microsoft.Maui.Controls.ImageSource, bool) mp(global::Microsoft.Maui.Controls.FlyoutItem item) => item is not null ? (item.FlyoutIcon, true) : default;
+            static void mq(global::Microsoft.Maui.Controls.FlyoutItem item, global::Microsoft.Maui.Controls.ImageSource value) { if (item is not null) item.FlyoutIcon = value; }
+            static object mr(global::Microsoft.Maui.Controls.FlyoutItem item) => item;
+            static (string, bool) ms(global::Microsoft.Maui.Controls.FlyoutItem item) => item is not null ? (item.Title, true) : default;
+            static void mt(global::Microsoft.Maui.Controls.FlyoutItem item, string value) { if (item is not null) item.Title = value; }
+            static object mu(global::Microsoft.Maui.Controls.FlyoutItem item) => item;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
 {
     public partial class ShellItemTemplates : ResourceDictionary
     {
-        private sealed partial class FlyoutItemTemplateLoader
+        private sealed partial class ShellContentTemplateLoader
         {
             internal object LoadDataTemplate()
             {

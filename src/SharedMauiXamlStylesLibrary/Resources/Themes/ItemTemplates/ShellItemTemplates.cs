@@ -7,7 +7,7 @@ using Microsoft.Maui.Devices;
 namespace TelmeNia.Shared.Themes.ItemTemplates {
     public partial class ShellItemTemplates : global::Microsoft.Maui.Controls.ResourceDictionary {
 
-        private sealed partial class bs {
+        private sealed partial class ShellItemTemplateLoader {
             /// <summary>
             /// Builds one flyout entry on each call: a two-column grid with the icon in column 0
             /// and the title in column 1, sized per platform.

@@ -1,7 +1,5 @@
 namespace TelmeNia.Shared.Themes.ItemTemplates;
 [global::Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("Resources\\Themes\\ItemTemplates\\ShellItemTemplates.xaml")]
-[global::WinRT.WinRTRuntimeClassNameAttribute("Windows.Foundation.Collections.IMap`2<String, Object>")]
-[global::WinRT.WinRTExposedTypeAttribute(typeof(global::WinRT.SharedMauiXamlStylesLibraryVtableClasses.TelmeNia_Shared_Themes_ItemTemplates_ListViewHeaderTemplatesWinRTTypeDetails))]
 public partial class ShellItemTemplates : global::Microsoft.Maui.Controls.ResourceDictionary
 {
 	/// <summary>
@@ -22,11 +20,11 @@ public partial class ShellItemTemplates : global::Microsoft.Maui.Controls.Resour
 	{
 		global::Microsoft.Maui.Controls.Internals.NameScope __scope = new global::Microsoft.Maui.Controls.Internals.NameScope();
 		global::Microsoft.Maui.Controls.ResourceDictionary __f1;
-		__f1 = new global::Microsoft.Maui.Controls.ResourceDictionary();_ = __f1.SetAndCreateSource<global::TelmeNia.Shared.Themes.Colors>(new global::System.Uri("/Resources/Themes/SharedColors.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute));__f1.Source = new global::System.Uri("/Resources/Themes/SharedColors.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute);this.MergedDictionaries.Add(__f1);;
+		__f1 = new global::Microsoft.Maui.Controls.ResourceDictionary();__f1.SetAndCreateSource<global::TelmeNia.Shared.Colors>(new global::System.Uri("/Resources/Themes/SharedColors.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute));__f1.Source = new global::System.Uri("/Resources/Themes/SharedColors.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute);this.MergedDictionaries.Add(__f1);;
 		global::Microsoft.Maui.Controls.ResourceDictionary __f2;
-		__f2 = new global::Microsoft.Maui.Controls.ResourceDictionary();_ = __f2.SetAndCreateSource<global::TelmeNia.Shared.Themes.FontSizes>(new global::System.Uri("/Resources/Themes/SharedFontSizes.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute));__f2.Source = new global::System.Uri("/Resources/Themes/SharedFontSizes.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute);this.MergedDictionaries.Add(__f2);;
+		__f2 = new global::Microsoft.Maui.Controls.ResourceDictionary();__f2.SetAndCreateSource<global::TelmeNia.Shared.FontSizes>(new global::System.Uri("/Resources/Themes/SharedFontSizes.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute));__f2.Source = new global::System.Uri("/Resources/Themes/SharedFontSizes.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute);this.MergedDictionaries.Add(__f2);;
 		global::Microsoft.Maui.Controls.ResourceDictionary __f3;
-		__f3 = new global::Microsoft.Maui.Controls.ResourceDictionary();_ = __f3.SetAndCreateSource<global::TelmeNia.Shared.Themes.Fonts>(new global::System.Uri("/Resources/Themes/SharedFonts.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute));__f3.Source = new global::System.Uri("/Resources/Themes/SharedFonts.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute);this.MergedDictionaries.Add(__f3);;
+		__f3 = new global::Microsoft.Maui.Controls.ResourceDictionary();__f3.SetAndCreateSource<global::TelmeNia.Shared.Fonts>(new global::System.Uri("/Resources/Themes/SharedFonts.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute));__f3.Source = new global::System.Uri("/Resources/Themes/SharedFonts.xaml;assembly=SharedMauiXamlStylesLibrary", global::System.UriKind.RelativeOrAbsolute);this.MergedDictionaries.Add(__f3);;
 		global::Microsoft.Maui.Controls.DataTemplate __f4;
 		global::Microsoft.Maui.Controls.DataTemplate xr0;
 		global::Microsoft.Maui.Controls.DataTemplate __f5;
@@ -92,4 +90,19 @@ public partial class ShellItemTemplates : global::Microsoft.Maui.Controls.Resour
 		internal global::Microsoft.Maui.Controls.Internals.NameScope _scope17;
 		internal global::Microsoft.Maui.Controls.Internals.NameScope _scope18;
 	}
+
+	/// <summary>
+	/// The fields that InitializeComponent sets on the other three loaders.
+	/// </summary>
+	private abstract class TemplateLoader
+	{
+		internal object[] parentValues;
+		internal ShellItemTemplates root;
+		internal global::Microsoft.Maui.Controls.Internals.NameScope _scope0, _scope1, _scope2, _scope3, _scope4, _scope5, _scope6, _scope7, _scope8, _scope9,
+			_scope10, _scope11, _scope12, _scope13, _scope14, _scope15, _scope16, _scope17, _scope18;
+	}
+
+	private sealed partial class FlyoutItemTemplateLoader : TemplateLoader { }
+	private sealed partial class ShellContentTemplateLoader : TemplateLoader { }
+	private sealed partial class ShellItemTemplateLoader : TemplateLoader { }
 }
