@@ -5,6 +5,8 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Controls.Xaml.Internals;
 
+[assembly: global::Microsoft.Maui.Controls.Xaml.XamlResourceId("SharedMauiXamlStylesLibrary.Resources.Themes.Controls.Entry.xaml", "Resources/Themes/Controls/Entry.xaml", typeof(global::__XamlGeneratedCode__.__Type4DCA0B903A6C98FC))]
+
 namespace __XamlGeneratedCode__ {
 
     [global::Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("Resources\\Themes\\Controls\\Entry.xaml")]
@@ -12,6 +14,8 @@ namespace __XamlGeneratedCode__ {
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     public partial class __Type4DCA0B903A6C98FC : global::Microsoft.Maui.Controls.ResourceDictionary
     {
+        public __Type4DCA0B903A6C98FC() => InitializeComponent();
+
         /// <summary>
         /// Merged dictionaries are added before any style because Resource reads this[key], which
         /// must already find colours, fonts and sizes; the Default styles must exist before BasedOn

@@ -4,10 +4,14 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Controls.Xaml.Internals;
 
+[assembly: global::Microsoft.Maui.Controls.Xaml.XamlResourceId("SharedMauiXamlStylesLibrary.Resources.Themes.Controls.Grid.xaml", "Resources/Themes/Controls/Grid.xaml", typeof(global::__XamlGeneratedCode__.__TypeE0BF436C5BF8EEB0))]
+
 namespace __XamlGeneratedCode__
 {
     public partial class __TypeE0BF436C5BF8EEB0 : ResourceDictionary
     {
+        public __TypeE0BF436C5BF8EEB0() => InitializeComponent();
+
         /// <summary>
         /// Resources resolve this dictionary first, then application resources; keys must exist
         /// before use, since missing keys throw KeyNotFoundException.
