@@ -121,7 +121,8 @@ namespace __XamlGeneratedCode__
                 DisabledStates(CreateState("Normal", CreateSetter(VisualElement.BackgroundProperty, Brush.Transparent)))));
 
             Add("Style.Core.Grid.Settings", CreateStyle(typeof(Grid), "Style.Core.Grid.Default",
-                CreateThemeSetter(VisualElement.BackgroundProperty, "Gray50", "Gray950")));
+                CreateThemeSetter(VisualElement.BackgroundProperty, "Gray50", "Gray950"),
+                DisabledStates(CreateState("Normal", CreateThemeSetter(VisualElement.BackgroundProperty, "Gray50", "Gray950")))));
 
             Add("Style.Core.Grid.Warning", CreateStyle(typeof(Grid), "Style.Core.Grid.Default",
                 CreateSetter(VisualElement.BackgroundProperty, Resource("Yellow")),
