@@ -52,7 +52,9 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
             Image flagImage = new();
             flagImage.HeightRequest = 24d;
             // FlagUri passes through the resource converter before it reaches Image.Source.
-            flagImage.SetBinding(Image.SourceProperty, new Binding("FlagUri", converter: (IValueConverter)GetStaticResource("UriToStringConverter")));
+            var flagBinding = CreateFlagUriBinding();
+            flagBinding.Converter = (IValueConverter)GetStaticResource("UriToStringConverter");
+            flagImage.SetBinding(Image.SourceProperty, flagBinding);
             grid.Children.Add(flagImage);
 
             // Name and translator
@@ -65,13 +67,13 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
             Label nameLabel = new();
             nameLabel.LineBreakMode = LineBreakMode.NoWrap;
             nameLabel.Style = (Style)GetStaticResource("Style.Core.Label.Primary");
-            nameLabel.SetBinding(Label.TextProperty, new Binding("Name"));
+            nameLabel.SetBinding(Label.TextProperty, CreateNameBinding());
             textLayout.Children.Add(nameLabel);
 
             Label translatorLabel = new();
             translatorLabel.Style = (Style)GetStaticResource("Style.Core.Label.Default");
             translatorLabel.LineBreakMode = LineBreakMode.WordWrap;
-            translatorLabel.SetBinding(Label.TextProperty, new Binding("Translator"));
+            translatorLabel.SetBinding(Label.TextProperty, CreateTranslatorBinding());
             translatorLabel.FontSize = 12d;
             textLayout.Children.Add(translatorLabel);
             grid.Children.Add(textLayout);
@@ -84,7 +86,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
             Style officialStyle = new(typeof(Label));
             officialStyle.BasedOn = (Style)GetStaticResource("Style.Core.Label.Icon.MaterialDesign");
             DataTrigger notOfficialTrigger = new(typeof(Label));
-            notOfficialTrigger.Binding = new Binding("IsOfficial");
+            notOfficialTrigger.Binding = CreateIsOfficialBinding();
             // The trigger compares against the string "False", so the badge switches to the
             // community icon only when IsOfficial resolves to false; any other value keeps the
             // check mark from the style setters.
@@ -106,7 +108,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
             percentLabel.VerticalTextAlignment = TextAlignment.Center;
             FormattedString percentText = new();
             Span percentSpan = new();
-            percentSpan.SetBinding(Span.TextProperty, new Binding("PercentTranslated"));
+            percentSpan.SetBinding(Span.TextProperty, CreatePercentTranslatedBinding());
             percentText.Spans.Add(percentSpan);
             // A fixed span puts the percent sign after the bound value, so a value of 85 shows as
             // "85 %".
