@@ -113,8 +113,10 @@ public partial class ListViewItemTemplates : global::Microsoft.Maui.Controls.Res
                 Triggers = { new global::Microsoft.Maui.Controls.DataTrigger(typeof(global::Microsoft.Maui.Controls.Label))
                 {
                     // Hides the details label only when Args is null. An empty string is not null,
-                    // so it still shows as an empty line in the stack.
-                    Binding = new global::Microsoft.Maui.Controls.Binding("Args", global::Microsoft.Maui.Controls.BindingMode.Default) { Converter = null, Source = null },
+                    // so it still shows as an empty line in the stack. The trigger fires only when
+                    // the bound value changes, so before the row has its item the binding falls
+                    // back to an empty string, and an item whose Args is null still hides it.
+                    Binding = new global::Microsoft.Maui.Controls.Binding("Args", global::Microsoft.Maui.Controls.BindingMode.Default) { Converter = null, Source = null, FallbackValue = string.Empty },
                     Value = null,
                     Setters = { new global::Microsoft.Maui.Controls.Setter() { Property = global::Microsoft.Maui.Controls.VisualElement.IsVisibleProperty, Value = false } }
                 } },
