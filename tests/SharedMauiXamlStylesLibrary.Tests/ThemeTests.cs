@@ -25,7 +25,7 @@ namespace SharedMauiXamlStylesLibrary.Tests
         public void MinimalisticThemeGivesColoursSizesAndFontsOnly()
         {
             Application app = new();
-            app.Resources.MergedDictionaries.Add(new MinimalisticTheme());
+            app.Resources.MergedDictionaries.Add(TestApp.LoadBySource("/Resources/Themes/MinimalisticTheme.xaml;assembly=SharedMauiXamlStylesLibrary"));
 
             Assert.Equal("#B02F35", TestApp.Hex(app.Resources["PrimaryColor"]));
             Assert.Equal(12d, (double)(OnPlatform<double>)app.Resources["DefaultTextSize"]);
