@@ -15,7 +15,7 @@ namespace TelmeNia.Shared.Core.Converters
 
         internal static object ToColor(object value) => value is string text && Color.TryParse(text, out Color color) ? color : null;
 
-        internal static object ToHex(object value) => (value as Color)?.ToArgbHex(includeAlpha: ((Color)value).Alpha < 1);
+        internal static object ToHex(object value) => value is Color color ? color.ToArgbHex(includeAlpha: color.Alpha < 1) : null;
     }
 
     /// <summary>
