@@ -389,7 +389,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
 				: fx);
 #pragma warning restore CS0618
 #pragma warning disable CS0618
-                di.Android = "204";
+                di.Android = "20";
                 di.iOS = "18";
                 di.Default = "16";
                 var fy = di;

@@ -68,7 +68,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates {
                 if (platform == DevicePlatform.Android)
                 {
                     image.HeightRequest = 20;
-                    image.WidthRequest = 204;
+                    image.WidthRequest = 20;
                 }
                 else if (platform == DevicePlatform.iOS)
                 {
