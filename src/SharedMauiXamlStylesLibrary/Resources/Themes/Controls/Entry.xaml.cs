@@ -135,7 +135,7 @@ namespace __XamlGeneratedCode__ {
                     State("Focused",
                         Themed(Entry.TextColorProperty, "Black", "White"),
                         Set(VisualElement.BackgroundProperty, Brush.Transparent)),
-                    State("PointOver",
+                    State("PointerOver",
                         Themed(Entry.TextColorProperty, "Black", "White"),
                         Themed(VisualElement.BackgroundProperty, "Gray100", "Gray900")),
                     State("Disabled",
