@@ -9,7 +9,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
 {
 	public partial class ListViewItemTemplates : global::Microsoft.Maui.Controls.ResourceDictionary
 	{
-		private sealed partial class bg
+		private sealed partial class ProVersionFeatureTemplateLoader
 		{
 			internal global::TelmeNia.Shared.Themes.ItemTemplates.ListViewItemTemplates root;
 
@@ -79,7 +79,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
 			#nullable restore
 		}
 
-		private sealed partial class bh
+		private sealed partial class AppEventTemplateLoader
 		{
 			internal object[] parentValues;
 			internal global::TelmeNia.Shared.Themes.ItemTemplates.ListViewItemTemplates root;

@@ -2,7 +2,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates;
 
 public partial class ListViewItemTemplates : global::Microsoft.Maui.Controls.ResourceDictionary
 {
-    private sealed partial class bh
+    private sealed partial class AppEventTemplateLoader
     {
         /// <summary>
         /// Builds a fresh element tree on every call, so rows share no controls. The styles and

@@ -6,7 +6,7 @@ namespace TelmeNia.Shared.Themes.ItemTemplates;
 
 public partial class ListViewItemTemplates : ResourceDictionary
 {
-    private sealed partial class bk
+    private sealed partial class ChangeInfoTemplateLoader
     {
         internal global::TelmeNia.Shared.Themes.ItemTemplates.ListViewItemTemplates root;
 

@@ -13,11 +13,11 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
             // Loads the XAML entries; lookups by key fail without this call.
             InitializeComponent();
             // The rows of these templates are built in code.
-            ((DataTemplate)this["DataTemplate.Core.ProVersionFeature.Default"]).LoadTemplate = new bg { root = this }.LoadDataTemplate;
-            ((DataTemplate)this["DataTemplate.Core.AppEvent.Default"]).LoadTemplate = new bh { root = this }.LoadDataTemplate;
+            ((DataTemplate)this["DataTemplate.Core.ProVersionFeature.Default"]).LoadTemplate = new ProVersionFeatureTemplateLoader { root = this }.LoadDataTemplate;
+            ((DataTemplate)this["DataTemplate.Core.AppEvent.Default"]).LoadTemplate = new AppEventTemplateLoader { root = this }.LoadDataTemplate;
             ((DataTemplate)this["DataTemplate.Core.LocalizationInfo.Default"]).LoadTemplate = CreateLanguageListCell;
             ((DataTemplate)this["DataTemplate.Core.LocalizationInfo.Selected"]).LoadTemplate = new LocalizationInfoTemplateLoader { root = this }.LoadDataTemplate;
-            ((DataTemplate)this["DataTemplate.Core.ChangeInfo.Default"]).LoadTemplate = new bk { root = this }.LoadDataTemplate;
+            ((DataTemplate)this["DataTemplate.Core.ChangeInfo.Default"]).LoadTemplate = new ChangeInfoTemplateLoader { root = this }.LoadDataTemplate;
         }
     }
 }
