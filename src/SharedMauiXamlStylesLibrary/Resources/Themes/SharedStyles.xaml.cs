@@ -11,12 +11,4 @@ namespace TelmeNia.Shared
             InitializeComponent();
         }
     }
-
-    public partial class Templates : ResourceDictionary
-    {
-        public Templates()
-        {
-            InitializeComponent();
-        }
-    }
 }
