@@ -5,16 +5,16 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Controls.Xaml.Internals;
 
-[assembly: global::Microsoft.Maui.Controls.Xaml.XamlResourceId("SharedMauiXamlStylesLibrary.Resources.Themes.Controls.Entry.xaml", "Resources/Themes/Controls/Entry.xaml", typeof(global::__XamlGeneratedCode__.__Type4DCA0B903A6C98FC))]
+[assembly: global::Microsoft.Maui.Controls.Xaml.XamlResourceId("SharedMauiXamlStylesLibrary.Resources.Themes.Controls.Entry.xaml", "Resources/Themes/Controls/Entry.xaml", typeof(global::TelmeNia.Shared.EntryStyles))]
 
-namespace __XamlGeneratedCode__ {
+namespace TelmeNia.Shared {
 
     [global::Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("Resources\\Themes\\Controls\\Entry.xaml")]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-    public partial class __Type4DCA0B903A6C98FC : global::Microsoft.Maui.Controls.ResourceDictionary
+    public partial class EntryStyles : global::Microsoft.Maui.Controls.ResourceDictionary
     {
-        public __Type4DCA0B903A6C98FC() => InitializeComponent();
+        public EntryStyles() => InitializeComponent();
 
         /// <summary>
         /// Merged dictionaries are added before any style because Resource reads this[key], which

@@ -4,13 +4,13 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Controls.Xaml.Internals;
 
-[assembly: global::Microsoft.Maui.Controls.Xaml.XamlResourceId("SharedMauiXamlStylesLibrary.Resources.Themes.Controls.Grid.xaml", "Resources/Themes/Controls/Grid.xaml", typeof(global::__XamlGeneratedCode__.__TypeE0BF436C5BF8EEB0))]
+[assembly: global::Microsoft.Maui.Controls.Xaml.XamlResourceId("SharedMauiXamlStylesLibrary.Resources.Themes.Controls.Grid.xaml", "Resources/Themes/Controls/Grid.xaml", typeof(global::TelmeNia.Shared.GridStyles))]
 
-namespace __XamlGeneratedCode__
+namespace TelmeNia.Shared
 {
-    public partial class __TypeE0BF436C5BF8EEB0 : ResourceDictionary
+    public partial class GridStyles : ResourceDictionary
     {
-        public __TypeE0BF436C5BF8EEB0() => InitializeComponent();
+        public GridStyles() => InitializeComponent();
 
         /// <summary>
         /// Resources resolve this dictionary first, then application resources; keys must exist
