@@ -22,42 +22,41 @@ namespace TelmeNia.Shared.Themes.ItemTemplates
 			{
 				// The check glyph is assigned to the icon label as a fixed value, not bound, so
 				// every row shows the same mark.
-				string icon = TelmeNia.Shared.FontIcons.MaterialIcons.Check;
-				Label label = new Label();
+				Label iconLabel = new Label();
 				Border border = new Border();
-				Label label_1 = new Label();
+				Label featureLabel = new Label();
 				// The grid gets two columns: Auto sizes the badge and Star gives the name the rest
-				// of the width. label_1 is moved to column 1, and border stays in the default
+				// of the width. featureLabel is moved to column 1, and border stays in the default
 				// column 0.
 				Grid grid = new Grid();
-				((global::Microsoft.Maui.Controls.BindableObject)grid).SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Style.Core.Grid.ListItem"));
-				((global::Microsoft.Maui.Controls.BindableObject)grid).SetValue(Microsoft.Maui.Controls.Layout.PaddingProperty, new Thickness(8d, 6d));
-				((global::Microsoft.Maui.Controls.BindableObject)grid).SetValue(Microsoft.Maui.Controls.Grid.ColumnSpacingProperty, 4d);
-				((global::Microsoft.Maui.Controls.BindableObject)grid).SetValue(Microsoft.Maui.Controls.Grid.RowSpacingProperty, 4d);
-				((global::Microsoft.Maui.Controls.BindableObject)grid).SetValue(Microsoft.Maui.Controls.Grid.ColumnDefinitionsProperty, new ColumnDefinitionCollection(new global::Microsoft.Maui.Controls.ColumnDefinition[] { new global::Microsoft.Maui.Controls.ColumnDefinition(Microsoft.Maui.GridLength.Auto), new global::Microsoft.Maui.Controls.ColumnDefinition(Microsoft.Maui.GridLength.Star) }));
-				((global::Microsoft.Maui.Controls.BindableObject)border).SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Style.Core.Border.Profile"));
-				((global::Microsoft.Maui.Controls.BindableObject)border).SetValue(Microsoft.Maui.Controls.VisualElement.BackgroundProperty, FindStaticResource("LightGreen"));
-				((global::Microsoft.Maui.Controls.BindableObject)border).SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(0d));
-				((global::Microsoft.Maui.Controls.BindableObject)label).SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Style.Core.Label.Icon.MaterialDesign"));
-				((global::Microsoft.Maui.Controls.BindableObject)label).SetValue(Microsoft.Maui.Controls.Label.TextProperty, icon);
-				((global::Microsoft.Maui.Controls.BindableObject)label).SetValue(Microsoft.Maui.Controls.Label.TextColorProperty, FindStaticResource("White"));
-				((global::Microsoft.Maui.Controls.BindableObject)border).SetValue(Microsoft.Maui.Controls.Border.ContentProperty, label);
-				((Microsoft.Maui.Controls.Layout)grid).Children.Add(border);
-				((global::Microsoft.Maui.Controls.BindableObject)label_1).SetValue(Microsoft.Maui.Controls.Grid.ColumnProperty, 1);
-				// For a null item the getter returns default, which means no value, so the label
+				grid.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Style.Core.Grid.ListItem"));
+				grid.SetValue(Microsoft.Maui.Controls.Layout.PaddingProperty, new Thickness(8d, 6d));
+				grid.SetValue(Microsoft.Maui.Controls.Grid.ColumnSpacingProperty, 4d);
+				grid.SetValue(Microsoft.Maui.Controls.Grid.RowSpacingProperty, 4d);
+				grid.SetValue(Microsoft.Maui.Controls.Grid.ColumnDefinitionsProperty, new ColumnDefinitionCollection(new global::Microsoft.Maui.Controls.ColumnDefinition[] { new global::Microsoft.Maui.Controls.ColumnDefinition(Microsoft.Maui.GridLength.Auto), new global::Microsoft.Maui.Controls.ColumnDefinition(Microsoft.Maui.GridLength.Star) }));
+				border.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Style.Core.Border.Profile"));
+				border.SetValue(Microsoft.Maui.Controls.VisualElement.BackgroundProperty, FindStaticResource("LightGreen"));
+				border.SetValue(Microsoft.Maui.Controls.View.MarginProperty, new Thickness(0d));
+				iconLabel.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Style.Core.Label.Icon.MaterialDesign"));
+				iconLabel.SetValue(Microsoft.Maui.Controls.Label.TextProperty, TelmeNia.Shared.FontIcons.MaterialIcons.Check);
+				iconLabel.SetValue(Microsoft.Maui.Controls.Label.TextColorProperty, FindStaticResource("White"));
+				border.SetValue(Microsoft.Maui.Controls.Border.ContentProperty, iconLabel);
+				grid.Children.Add(border);
+				featureLabel.SetValue(Microsoft.Maui.Controls.Grid.ColumnProperty, 1);
+				// For a null item the getter returns default, which means no value, so the feature label
 				// stays empty instead of throwing. The setter likewise ignores null items. The
 				// handler names "Feature" on the item itself, so change notifications for that
-				// property refresh the label.
+				// property refresh the feature label.
 				TypedBinding<ProVersionFeature, string> featureBinding = new TypedBinding<ProVersionFeature, string>(
 					feature => feature != null ? (feature.Feature, true) : default,
 					(feature, value) => { if (feature != null) feature.Feature = value; },
 					new Tuple<Func<ProVersionFeature, object>, string>[] { new Tuple<Func<ProVersionFeature, object>, string>(static feature => feature, "Feature") }
 				);
-				((global::Microsoft.Maui.Controls.BindableObject)label_1).SetBinding(Microsoft.Maui.Controls.Label.TextProperty, featureBinding);
-				((global::Microsoft.Maui.Controls.BindableObject)label_1).SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Style.Core.Label.Default"));
-				((global::Microsoft.Maui.Controls.BindableObject)label_1).SetValue(Microsoft.Maui.Controls.Label.VerticalTextAlignmentProperty, Microsoft.Maui.TextAlignment.Center);
-				((global::Microsoft.Maui.Controls.BindableObject)label_1).SetValue(Microsoft.Maui.Controls.Label.HorizontalTextAlignmentProperty, Microsoft.Maui.TextAlignment.Start);
-				((Microsoft.Maui.Controls.Layout)grid).Children.Add(label_1);
+				featureLabel.SetBinding(Microsoft.Maui.Controls.Label.TextProperty, featureBinding);
+				featureLabel.SetValue(Microsoft.Maui.Controls.VisualElement.StyleProperty, FindStaticResource("Style.Core.Label.Default"));
+				featureLabel.SetValue(Microsoft.Maui.Controls.Label.VerticalTextAlignmentProperty, Microsoft.Maui.TextAlignment.Center);
+				featureLabel.SetValue(Microsoft.Maui.Controls.Label.HorizontalTextAlignmentProperty, Microsoft.Maui.TextAlignment.Start);
+				grid.Children.Add(featureLabel);
 				// Every call builds new controls, so rows never share elements.
 				return grid;
 			}
